@@ -551,7 +551,7 @@ namespace PCSTAT_TELBEFEN_v1
         {
             if (e.KeyCode == Keys.Escape)
             {
-                if (lblstatus.Text == "Disconnected")
+                if (lblConnect.Text == "Disconnected")
                 {
                     _altF4Pressed = false;
                     ConnectAsync(sender, e);
@@ -572,7 +572,7 @@ namespace PCSTAT_TELBEFEN_v1
 
             if (e.KeyCode == Keys.Escape)
             {
-                if (lblstatus.Text == "Disconnected")
+                if (lblConnect.Text == "Disconnected")
                 {
                     _altF4Pressed = false;
                     ConnectAsync(sender, e);

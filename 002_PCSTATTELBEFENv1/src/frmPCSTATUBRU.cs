@@ -2388,7 +2388,7 @@ namespace PCSTAT_TELBEFEN_v1
                 string date, time;
                 date = DateTime.Now.Year.ToString("0000") + "-" + DateTime.Now.Month.ToString("00") + "-" + DateTime.Now.Day.ToString("00");
                 time = "";
-                func.GetCurrentDateTime(date, time);
+                func.GetCurrentDateTime(out date, out time);
                 com.use_start_date = date;
                 com.use_start_time = time;
                 com.use_end_date = "";

@@ -407,11 +407,7 @@ namespace PCSTAT_TELBEFEN_v1.Method
             return propertyValue;
         }
 
-        /// <summary>
-        /// Both values are assigned only to the by-value parameters, so the caller's arguments are
-        /// never changed.
-        /// </summary>
-        public static void GetCurrentDateTime(string date, string time)
+        public static void GetCurrentDateTime(out string date, out string time)
         {
             date = DateTime.Now.Year.ToString("0000") + "-" + DateTime.Now.Month.ToString("00") + "-" + DateTime.Now.Day.ToString("00");
             time = DateTime.Now.Hour.ToString("00") + ":" + DateTime.Now.Minute.ToString("00") + ":" + DateTime.Now.Second.ToString("00");

@@ -165,7 +165,7 @@ namespace PCSTAT_TELBEFEN_v1.Resources {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to http://127.0.0.1.
+        ///   Looks up a localized string similar to http://127.0.0.1/.
         /// </summary>
         internal static string remoteUri {
             get {
@@ -174,7 +174,7 @@ namespace PCSTAT_TELBEFEN_v1.Resources {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to http://10.38.1.29.
+        ///   Looks up a localized string similar to http://127.0.0.1.
         /// </summary>
         internal static string ServerURI {
             get {

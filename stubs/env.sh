@@ -1,0 +1,33 @@
+# Sourced by every start and test run: puts the stand-ins of stubs/ in place of Windows and the
+# hub server. Needs stubs/build.sh first.
+#  - host stand-ins: Windows paths and file associations (LD_PRELOAD libwinpath.so), the vlc
+#    player and the shutdown command first on PATH; their lines go to $PCSTAT_HOST_LOG if set.
+#  - an X display (Xvfb :99) when there is none, with a system tray (trayer) for the tray menu.
+#  - the hub stand-in on 127.0.0.1:80 when nothing answers there, serving stubs/out/www/.
+#  - the deployment folder C:\PCSTAT (/PCSTAT here) and the server's files, when missing.
+PCSTAT_ROOT=$(cd "$(dirname "${BASH_SOURCE[0]}")/.." && pwd)
+STUBS=$PCSTAT_ROOT/stubs
+KIOSK_BUILD=$PCSTAT_ROOT/002_PCSTATTELBEFENv1/src/bin/Debug/net48
+UPDATER_BUILD=$PCSTAT_ROOT/001_GETUPDATE/src/bin/Debug/net48
+export PATH="$STUBS/host:$STUBS/out:$PATH"
+export PCSTAT_OPEN="$STUBS/host/open.sh"
+export LD_PRELOAD="$STUBS/out/libwinpath.so"
+
+if [ -z "$DISPLAY" ]; then
+    export DISPLAY=:99
+    xdpyinfo > /dev/null 2>&1 || { Xvfb :99 -screen 0 1280x800x24 > /dev/null 2>&1 & sleep 2; }
+fi
+pgrep -x trayer > /dev/null || { trayer --edge bottom --align right --widthtype request --height 24 > /dev/null 2>&1 & }
+
+mkdir -p "$STUBS/out/www"
+[ -f "$STUBS/out/www/playlist_net.zip" ] || (cd "$PCSTAT_ROOT/002_PCSTATTELBEFENv1/deploy" && python3 -m zipfile -c "$STUBS/out/www/playlist_net.zip" playlist_net.ini)
+[ -f "$STUBS/out/www/pcstat_libubru.exe" ] || cp "$KIOSK_BUILD/pcstat_libubru.exe" "$UPDATER_BUILD/GETUPDATE.exe" "$STUBS/out/www/"
+if [ ! -f /PCSTAT/pcstat_libubru.exe ]; then
+    mkdir -p /PCSTAT
+    cp -p "$KIOSK_BUILD"/* "$UPDATER_BUILD"/GETUPDATE.exe* /PCSTAT/
+fi
+
+if ! (exec 3<>/dev/tcp/127.0.0.1/80) 2> /dev/null; then
+    LD_PRELOAD= mono "$STUBS/hub/bin/Debug/net48/Hub.StandIn.exe" --files "$STUBS/out/www" >> "$STUBS/out/hub.log" 2>&1 &
+    for i in $(seq 50); do (exec 3<>/dev/tcp/127.0.0.1/80) 2> /dev/null && break; sleep 0.2; done
+fi
