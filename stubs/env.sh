@@ -11,7 +11,7 @@ KIOSK_BUILD=$PCSTAT_ROOT/002_PCSTATTELBEFENv1/src/bin/Debug/net48
 UPDATER_BUILD=$PCSTAT_ROOT/001_GETUPDATE/src/bin/Debug/net48
 export PATH="$STUBS/host:$STUBS/out:$PATH"
 export PCSTAT_OPEN="$STUBS/host/open.sh"
-export LD_PRELOAD="$STUBS/out/libwinpath.so"
+export LD_PRELOAD="$STUBS/out/libwinpath.so" LD_LIBRARY_PATH="$STUBS/out${LD_LIBRARY_PATH:+:$LD_LIBRARY_PATH}"
 
 if [ -z "$DISPLAY" ]; then
     export DISPLAY=:99
