@@ -4,9 +4,14 @@
 set -e
 cd "$(dirname "$0")/.."
 mkdir -p stubs/out
-gcc -shared -fPIC -O2 -o stubs/out/libwinpath.so stubs/host/winpath.c -ldl
+# Mono's own config sends every kernel32.dll call to the mono program itself ("__Internal"),
+# whose symbols include the preloaded library's: so that one carries the Win32 calls too.
+gcc -shared -fPIC -O2 -o stubs/out/libwinpath.so stubs/host/winpath.c stubs/host/winapi.c -ldl
 gcc -shared -fPIC -O2 -o stubs/out/libuser32.so stubs/host/winapi.c
 cp stubs/out/libuser32.so stubs/out/libkernel32.so
 cp stubs/out/libuser32.so stubs/out/libshell32.so
 gcc -O2 -o stubs/out/vlc stubs/host/vlc.c
+# Mono under the kiosk's name, so that GETUPDATE finds and ends a running pcstat_libubru.
+mkdir -p stubs/out/names
+cp "$(readlink -f "$(command -v mono)")" stubs/out/names/pcstat_libubru
 dotnet build tests/PCSTAT.Tests.csproj -nologo -v q "$@"

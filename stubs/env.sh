@@ -1,7 +1,8 @@
 # Sourced by every start and test run: puts the stand-ins of stubs/ in place of Windows and the
 # hub server. Needs stubs/build.sh first.
 #  - host stand-ins: Windows paths and file associations (LD_PRELOAD libwinpath.so), the vlc
-#    player and the shutdown command first on PATH; their lines go to $PCSTAT_HOST_LOG if set.
+#    player and the shutdown command first on PATH, mono under the kiosk's name; their lines go
+#    to $PCSTAT_HOST_LOG if set.
 #  - an X display (Xvfb :99) when there is none, with a system tray (trayer) for the tray menu.
 #  - the hub stand-in on 127.0.0.1:80 when nothing answers there, serving stubs/out/www/.
 #  - the deployment folder C:\PCSTAT (/PCSTAT here) and the server's files, when missing.
@@ -10,7 +11,7 @@ STUBS=$PCSTAT_ROOT/stubs
 KIOSK_BUILD=$PCSTAT_ROOT/002_PCSTATTELBEFENv1/src/bin/Debug/net48
 UPDATER_BUILD=$PCSTAT_ROOT/001_GETUPDATE/src/bin/Debug/net48
 export PATH="$STUBS/host:$STUBS/out:$PATH"
-export PCSTAT_OPEN="$STUBS/host/open.sh"
+export PCSTAT_OPEN="$STUBS/host/open.sh" PCSTAT_PROCESS_NAMES="$STUBS/out/names"
 export LD_PRELOAD="$STUBS/out/libwinpath.so" LD_LIBRARY_PATH="$STUBS/out${LD_LIBRARY_PATH:+:$LD_LIBRARY_PATH}"
 
 if [ -z "$DISPLAY" ]; then

@@ -70,6 +70,17 @@ namespace PCSTAT.Tests
             return form;
         }
 
+        /// <summary>Types a code into the lock screen and presses Enter.</summary>
+        public static void TypeCode(PCSTAT_TELBEFEN_v1.frmPCSTATUBRU form, string code)
+        {
+            var box = Get<TextBox>(form, "txtStdCode");
+            box.Text = code;
+            Call(form, "txtStdCode_KeyPress", box, new KeyPressEventArgs('\r'));
+        }
+
+        /// <summary>A code that no earlier run has used today.</summary>
+        public static string NewCode(string prefix) => prefix + DateTime.Now.ToString("HHmmssfff");
+
         public static void Close(Form form)
         {
             if (form.IsDisposed) return;

@@ -12,13 +12,6 @@ namespace PCSTAT.Tests
 {
     public class LockScreenTests
     {
-        private static void TypeCode(frmPCSTATUBRU form, string code)
-        {
-            var box = Get<TextBox>(form, "txtStdCode");
-            box.Text = code;
-            Call(form, "txtStdCode_KeyPress", box, new KeyPressEventArgs('\r'));
-        }
-
         [Fact]
         public void The_lock_screen_covers_the_screen_with_the_pc_name_and_the_code_box_and_connects()
         {

@@ -8,6 +8,9 @@
  * Associations: a .bat, .mp4, .mkv or .wmv file, or an http(s) URL, is reported executable, and
  * starting it runs the handler script named by PCSTAT_OPEN with the file or URL, as Windows'
  * shell would open it with the program associated with it.
+ * Process names: Windows names a running program after its .exe; Mono here names every managed
+ * program after the mono binary. Starting mono with NAME.exe runs the copy of mono called NAME in
+ * the folder PCSTAT_PROCESS_NAMES instead, when there is one, so the program runs under its name.
  */
 #define _GNU_SOURCE
 #define _LARGEFILE64_SOURCE
@@ -190,6 +193,22 @@ int execve(const char *path, char *const argv[], char *const envp[])
         }
         char *const args[] = { "sh", (char *)handler, (char *)target, NULL };
         return real_execve("/bin/sh", args, envp);
+    }
+    const char *names = getenv("PCSTAT_PROCESS_NAMES"), *base = strrchr(p, '/');
+    base = base ? base + 1 : p;
+    if (names && !strncmp(base, "mono", 4)) {
+        for (int i = 1; argv[i]; i++) {
+            size_t n = strlen(argv[i]);
+            if (n <= 4 || strcasecmp(argv[i] + n - 4, ".exe")) continue;
+            const char *assembly = argv[i];
+            for (const char *c = argv[i]; *c; c++)
+                if (*c == '/' || *c == '\\') assembly = c + 1;
+            char named[PATH_MAX];
+            snprintf(named, sizeof named, "%s/%.*s", names, (int)strlen(assembly) - 4, assembly);
+            REAL(access);
+            if (real_access(named, X_OK) == 0) return real_execve(named, argv, envp);
+            break;
+        }
     }
     return real_execve(p, argv, envp);
 }
