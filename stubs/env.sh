@@ -16,17 +16,26 @@ export LD_PRELOAD="$STUBS/out/libwinpath.so" LD_LIBRARY_PATH="$STUBS/out${LD_LIB
 
 if [ -z "$DISPLAY" ]; then
     export DISPLAY=:99
-    xdpyinfo > /dev/null 2>&1 || { Xvfb :99 -screen 0 1280x800x24 > /dev/null 2>&1 & sleep 2; }
+    if ! xdpyinfo > /dev/null 2>&1; then
+        rm -f /tmp/.X99-lock
+        Xvfb :99 -screen 0 1280x800x24 > /dev/null 2>&1 &
+        for i in $(seq 50); do xdpyinfo > /dev/null 2>&1 && break; sleep 0.2; done
+    fi
 fi
 pgrep -x trayer > /dev/null || { trayer --edge bottom --align right --widthtype request --height 24 > /dev/null 2>&1 & }
 
 mkdir -p "$STUBS/out/www"
 [ -f "$STUBS/out/www/playlist_net.zip" ] || (cd "$PCSTAT_ROOT/002_PCSTATTELBEFENv1/deploy" && python3 -m zipfile -c "$STUBS/out/www/playlist_net.zip" playlist_net.ini)
 [ -f "$STUBS/out/www/pcstat_libubru.exe" ] || cp "$KIOSK_BUILD/pcstat_libubru.exe" "$UPDATER_BUILD/GETUPDATE.exe" "$STUBS/out/www/"
-if [ ! -f /PCSTAT/pcstat_libubru.exe ]; then
-    mkdir -p /PCSTAT
-    cp -p "$KIOSK_BUILD"/* "$UPDATER_BUILD"/GETUPDATE.exe* /PCSTAT/
-fi
+# The libraries always come from the build; the two programs only when missing, since GETUPDATE
+# may have put newer ones there.
+mkdir -p /PCSTAT
+for file in "$KIOSK_BUILD"/* "$UPDATER_BUILD"/GETUPDATE.exe*; do
+    case "$file" in
+        */pcstat_libubru.exe|*/GETUPDATE.exe) [ -f "/PCSTAT/${file##*/}" ] || cp -p "$file" /PCSTAT/ ;;
+        *) cp -p "$file" /PCSTAT/ ;;
+    esac
+done
 
 if ! (exec 3<>/dev/tcp/127.0.0.1/80) 2> /dev/null; then
     LD_PRELOAD= mono "$STUBS/hub/bin/Debug/net48/Hub.StandIn.exe" --files "$STUBS/out/www" >> "$STUBS/out/hub.log" 2>&1 &

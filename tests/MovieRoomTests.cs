@@ -18,9 +18,8 @@ namespace PCSTAT.Tests
         {
             Directory.CreateDirectory(Folder);
             Directory.CreateDirectory(@"D:\MOVIES\ZZ_Drama\");
-            foreach (var file in new[] { "film1.mp4", "film2.mkv", "notes.txt", "film1.jpg" })
-                File.WriteAllText(Folder + file, "");
-            File.WriteAllText(@"D:\MOVIES\ZZ_Drama\film3.wmv", "");
+            foreach (var file in new[] { Folder + "film1.mp4", Folder + "film2.mkv", Folder + "notes.txt", Folder + "film1.jpg", @"D:\MOVIES\ZZ_Drama\film3.wmv" })
+                if (!File.Exists(file)) File.WriteAllText(file, "");
             var form = new frmMovie { std_code = code, user_type = "นักศึกษา" };
             form.Show();
             return form;
