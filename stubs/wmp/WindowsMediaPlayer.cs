@@ -109,7 +109,6 @@ namespace AxWMPLib
         private IWMPPlaylist playlist = new Playlist();
         private int current;
         private WMPPlayState state = WMPPlayState.wmppsUndefined;
-        private readonly Dictionary<string, bool> modes = new Dictionary<string, bool>();
 
         public event _WMPOCXEvents_OpenStateChangeEventHandler OpenStateChange;
         public event _WMPOCXEvents_PlayStateChangeEventHandler PlayStateChange;
@@ -164,7 +163,8 @@ namespace AxWMPLib
 
         public IWMPPlaylist newPlaylist(string bstrName) => new Playlist { name = bstrName };
 
-        public void setMode(string bstrMode, bool varfMode) => modes[bstrMode] = varfMode;
+        /// <summary>Nothing plays to its end here, so a mode such as "loop" changes nothing.</summary>
+        public void setMode(string bstrMode, bool varfMode) { }
 
         public void play() => SetState(playlist.count > 0 ? WMPPlayState.wmppsPlaying : WMPPlayState.wmppsReady);
         public void pause() { if (state == WMPPlayState.wmppsPlaying) SetState(WMPPlayState.wmppsPaused); }
