@@ -3,7 +3,8 @@
 #  - host stand-ins: Windows paths and file associations (LD_PRELOAD libwinpath.so), the vlc
 #    player and the shutdown command first on PATH, mono under the kiosk's name; their lines go
 #    to $PCSTAT_HOST_LOG if set.
-#  - an X display (Xvfb :99) when there is none, with a system tray (trayer) for the tray menu.
+#  - an X display (Xvfb :99, 1920x1080: the whole lock screen fits) when there is none, with a
+#    system tray (trayer) for the tray menu.
 #  - the hub stand-in on 127.0.0.1:80 when nothing answers there, serving stubs/out/www/.
 #  - the deployment folder C:\PCSTAT (/PCSTAT here) and the server's files, when missing.
 PCSTAT_ROOT=$(cd "$(dirname "${BASH_SOURCE[0]}")/.." && pwd)
@@ -18,7 +19,7 @@ if [ -z "$DISPLAY" ]; then
     export DISPLAY=:99
     if ! xdpyinfo > /dev/null 2>&1; then
         rm -f /tmp/.X99-lock
-        Xvfb :99 -screen 0 1280x800x24 > /dev/null 2>&1 &
+        Xvfb :99 -screen 0 1920x1080x24 > /dev/null 2>&1 &
         for i in $(seq 50); do xdpyinfo > /dev/null 2>&1 && break; sleep 0.2; done
     fi
 fi
@@ -27,13 +28,14 @@ pgrep -x trayer > /dev/null || { trayer --edge bottom --align right --widthtype 
 mkdir -p "$STUBS/out/www"
 [ -f "$STUBS/out/www/playlist_net.zip" ] || (cd "$PCSTAT_ROOT/002_PCSTATTELBEFENv1/deploy" && python3 -m zipfile -c "$STUBS/out/www/playlist_net.zip" playlist_net.ini)
 [ -f "$STUBS/out/www/pcstat_libubru.exe" ] || cp "$KIOSK_BUILD/pcstat_libubru.exe" "$UPDATER_BUILD/GETUPDATE.exe" "$STUBS/out/www/"
-# The libraries always come from the build; the two programs only when missing, since GETUPDATE
-# may have put newer ones there.
+# The libraries always come from the build, each as a new file: a running kiosk keeps the one it
+# has mapped (rewriting it in place crashes that kiosk). The two programs only when missing, since
+# GETUPDATE may have put newer ones there.
 mkdir -p /PCSTAT
 for file in "$KIOSK_BUILD"/* "$UPDATER_BUILD"/GETUPDATE.exe*; do
     case "$file" in
         */pcstat_libubru.exe|*/GETUPDATE.exe) [ -f "/PCSTAT/${file##*/}" ] || cp -p "$file" /PCSTAT/ ;;
-        *) cp -p "$file" /PCSTAT/ ;;
+        *) cp -p --remove-destination "$file" /PCSTAT/ ;;
     esac
 done
 

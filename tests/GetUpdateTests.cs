@@ -69,9 +69,10 @@ namespace PCSTAT.Tests
         public void A_newer_build_on_the_update_page_replaces_the_running_kiosk(bool newer)
         {
             if (newer) File.Copy(V2 + "pcstat_libubru.exe", Www + "pcstat_libubru.exe", true);
-            // Started by a shell, as at logon: Mono knows the processes that it starts itself
-            // under another name than the one GETUPDATE looks for.
-            Process.Start(new ProcessStartInfo("sh", "-c \"mono pcstat_libubru.exe &\"") { WorkingDirectory = Client, UseShellExecute = false });
+            // Started by the README's start command from a user's shell, which has no preload
+            // library yet; through sh, since Mono knows the processes that it starts itself under
+            // another name than the one GETUPDATE looks for.
+            Process.Start(new ProcessStartInfo("sh", "-c \"LD_PRELOAD= bash " + Www + "../../start.sh kiosk &\"") { UseShellExecute = false });
             Assert.True(KioskRunning(), "the old kiosk did not start");
             var old = Process.GetProcessesByName("pcstat_libubru")[0];
             RunUpdater();
