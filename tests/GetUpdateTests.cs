@@ -15,6 +15,7 @@ namespace PCSTAT.Tests
     {
         private const string Client = "/PCSTAT/";
         private const string Lan = "/PCSTAT_UPDATE/";
+        private const string Lan2 = "/PCSTAT_UPDATE_2/";
         private const string Newer = "5.8.7651.12345";
         private static readonly string Build = Path.GetDirectoryName(typeof(GetUpdateTests).Assembly.Location) + "/";
         private static readonly string V2 = Environment.GetEnvironmentVariable("PCSTAT_V2") + "/";
@@ -34,6 +35,7 @@ namespace PCSTAT.Tests
         {
             KillKiosks();
             if (Directory.Exists(Lan)) Directory.Delete(Lan, true);
+            if (Directory.Exists(Lan2)) Directory.Delete(Lan2, true);
             File.Copy(Build + "pcstat_libubru.exe", Www + "pcstat_libubru.exe", true);
             File.Copy(Build + "GETUPDATE.exe", Client + "GETUPDATE.exe", true);
         }
@@ -94,6 +96,19 @@ namespace PCSTAT.Tests
             }
             RunUpdater();
             Assert.Equal(lanCopy ? Newer : current, Version(Client + "pcstat_libubru.exe"));
+            Assert.True(KioskRunning());
+        }
+
+        [Fact]
+        public void A_broken_build_on_the_first_LAN_share_falls_back_to_the_second()
+        {
+            File.Delete(Www + "pcstat_libubru.exe");
+            Directory.CreateDirectory(Lan);
+            File.WriteAllText(Lan + "pcstat_libubru.exe", "half copied");
+            Directory.CreateDirectory(Lan2);
+            File.Copy(V2 + "pcstat_libubru.exe", Lan2 + "pcstat_libubru.exe", true);
+            RunUpdater();
+            Assert.Equal(Newer, Version(Client + "pcstat_libubru.exe"));
             Assert.True(KioskRunning());
         }
 

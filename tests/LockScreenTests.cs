@@ -1,7 +1,13 @@
 using System;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Resources;
 using System.Windows.Forms;
+using Microsoft.Win32;
 using PCSTAT_TELBEFEN_v1;
 using PCSTAT_TELBEFEN_v1.Models;
 using WMPLib;
@@ -12,14 +18,18 @@ namespace PCSTAT.Tests
 {
     public class LockScreenTests
     {
+        private const string PolicyKey = @"Software\Microsoft\Windows\CurrentVersion\Policies\System\";
+
         [Fact]
         public void The_lock_screen_covers_the_screen_with_the_pc_name_and_the_code_box_and_connects()
         {
             long host = Mark(HostLog);
+            using (var policy = Registry.CurrentUser.CreateSubKey(PolicyKey)) policy.SetValue("DisableTaskMgr", 0);
             var form = Start();
             try
             {
                 Assert.True(form.Visible);
+                using (var policy = Registry.CurrentUser.OpenSubKey(PolicyKey)) Assert.Equal(1, policy.GetValue("DisableTaskMgr"));
                 Assert.Equal(Environment.MachineName.ToUpper(), Get<Label>(form, "lblpcname").Text);
                 Assert.True(Get<TextBox>(form, "txtStdCode").Visible);
                 Assert.Contains("taskbar hidden", Since(HostLog, host));
@@ -83,6 +93,54 @@ namespace PCSTAT.Tests
         }
 
         [Fact]
+        public void Without_the_closing_batch_files_a_code_still_signs_in()
+        {
+            var form = Start();
+            string empty = Path.Combine(Path.GetTempPath(), "pcstat-no-bat");
+            Directory.CreateDirectory(empty);
+            try
+            {
+                Environment.CurrentDirectory = empty;
+                TypeCode(form, "6400000001");
+                Assert.True(Until(() => !form.Visible), "the lock screen stayed");
+            }
+            finally { Close(form); }
+        }
+
+        /// <summary>reConfig with ServerURI pointed elsewhere.</summary>
+        private class OtherServer : ResourceManager
+        {
+            private readonly string uri;
+            public OtherServer(string uri) : base("PCSTAT_TELBEFEN_v1.Resources.reConfig", typeof(frmPCSTATUBRU).Assembly) { this.uri = uri; }
+            public override string GetString(string name, CultureInfo culture) => name == "ServerURI" ? uri : base.GetString(name, culture);
+        }
+
+        [Fact]
+        public void When_the_hub_does_not_answer_in_20_seconds_the_code_box_works_again()
+        {
+            var silent = new TcpListener(IPAddress.Loopback, 0);
+            silent.Start();
+            var resources = typeof(PCSTAT_TELBEFEN_v1.Resources.reConfig).GetField("resourceMan", BindingFlags.NonPublic | BindingFlags.Static);
+            var before = resources.GetValue(null);
+            resources.SetValue(null, new OtherServer("http://127.0.0.1:" + ((IPEndPoint)silent.LocalEndpoint).Port));
+            var form = new frmPCSTATUBRU();
+            try
+            {
+                form.Show();
+                var box = Get<TextBox>(form, "txtStdCode");
+                Assert.True(Until(() => !box.Enabled, 5));
+                Assert.True(Until(() => box.Enabled, 30), "the code box stayed disabled");
+                Assert.Equal(Color.Red, Get<Label>(form, "lblConnectstatus").ForeColor);
+            }
+            finally
+            {
+                resources.SetValue(null, before);
+                silent.Stop();
+                Close(form);
+            }
+        }
+
+        [Fact]
         public void An_admin_code_gets_the_admin_menu()
         {
             var form = Start();
@@ -94,6 +152,8 @@ namespace PCSTAT.Tests
                 Assert.True(Get<ToolStripMenuItem>(form, "mnu_shutdown_other").Available);
                 Assert.True(Get<ToolStripMenuItem>(form, "mnu_addstudent").Available);
                 Assert.False(Get<ToolStripMenuItem>(form, "mnu_decode").Available);
+                Assert.False(Get<ToolStripMenuItem>(form, "mnu_closethis").Available);
+                Assert.False(Get<ToolStripMenuItem>(form, "mnu_closeprogram_all").Available);
             }
             finally { Close(form); }
         }

@@ -64,6 +64,7 @@ namespace GETUPDATE
                 }
                 catch
                 {
+                    File.Delete(zipPath);
                 }
 
             return downloaded;
@@ -87,6 +88,7 @@ namespace GETUPDATE
                     address = remoteUri + remoteFileName;
                     var source = webClient.DownloadString(Resource.UpdateURL);
                     var index = source.IndexOf("PATCH Update v");
+                    if (index < 0) throw new FormatException("No version on the update page");
                     var latestVersion = source.Substring(index + 14, 14);
                     if (versionInfo.FileVersion.ToString() != latestVersion)
                     {
@@ -222,11 +224,14 @@ namespace GETUPDATE
             }
             finally
             {
-                Console.WriteLine("Kill Process pcstat_libubru");
-                foreach (var process in Process.GetProcessesByName("pcstat_libubru")) process.Kill();
-                Console.WriteLine("Starting program please wait a moment ... ");
-                Thread.Sleep(5000);
-                Process.Start(clientExePath);
+                if (!updated)
+                {
+                    Console.WriteLine("Kill Process pcstat_libubru");
+                    foreach (var process in Process.GetProcessesByName("pcstat_libubru")) process.Kill();
+                    Console.WriteLine("Starting program please wait a moment ... ");
+                    Thread.Sleep(5000);
+                    Process.Start(clientExePath);
+                }
             }
 
             return updated;
@@ -262,6 +267,7 @@ namespace GETUPDATE
             }
             catch
             {
+                throw;
             }
         }
     }

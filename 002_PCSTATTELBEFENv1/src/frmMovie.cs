@@ -194,7 +194,7 @@ namespace PCSTAT_TELBEFEN_v1
                 }
                 catch
                 {
-
+                    i++;
                 }
             }
             var errmsg = new ErrMsg();
@@ -233,12 +233,17 @@ namespace PCSTAT_TELBEFEN_v1
             }
         }
         /// <summary>
-        /// Builds a new HubConnection on every call, so the return handler is registered on the new
-        /// proxy each time.
+        /// Stops the old HubConnection and builds a new one on every call, so the return handler is
+        /// registered on the new proxy each time.
         /// </summary>
         public async void ConnectAsync(object sender, EventArgs e)
         {
             //connect to server side c# SignalR
+            if (conn.Connection != null)
+            {
+                conn.Connection.Closed -= Connection_Closed;
+                conn.Connection.Stop(TimeSpan.Zero);
+            }
             conn.Connection = new HubConnection(reConfig.ServerURI);
             conn.Connection.Closed += new Action(Connection_Closed);
             conn.HubProxy = conn.Connection.CreateHubProxy("moviehub");

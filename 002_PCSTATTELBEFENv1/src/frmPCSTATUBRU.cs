@@ -517,7 +517,7 @@ namespace PCSTAT_TELBEFEN_v1
                 mnu_closeprogram_all.Visible = false;
             }
 
-            mnu_closethis.Visible = true;
+            mnu_closethis.Visible = !isMiniAdmin;
             mnu_signout_other.Visible = true;
             mnu_shutdown_other.Visible = true;
             mnu_shutdownthis.Visible = true;
@@ -847,6 +847,11 @@ namespace PCSTAT_TELBEFEN_v1
                 lblConnectstatus.Text = "Connecting to server - กำลังเชื่อมต่อกับ Server กรุณารอสักครู่ค่ะ";
                 lblConnectstatus.ForeColor = Color.Yellow;
 
+                if (conn.Connection != null)
+                {
+                    conn.Connection.Closed -= Connection_Closed;
+                    conn.Connection.Stop(TimeSpan.Zero);
+                }
                 conn.Connection = new HubConnection(reConfig.ServerURI);
                 conn.Connection.Closed += Connection_Closed;
 
@@ -960,6 +965,12 @@ namespace PCSTAT_TELBEFEN_v1
 
 
                         }
+                    }
+                    else
+                    {
+                        txtStdCode.Enabled = true;
+                        lblConnectstatus.Text = "Connecting are fail - ไม่สามารถเชื่อมต่อกับ Server ได้ กรุณาติดต่อเจ้าหน้าที่ค่ะ";
+                        lblConnectstatus.ForeColor = Color.Red;
                     }
 
                 }
@@ -1384,7 +1395,7 @@ namespace PCSTAT_TELBEFEN_v1
         /// <summary>
         /// Need the Command for ShutDown,Reboot or Logof Actions 
         /// </summary>
-        public void logout(string command, object sender, EventArgs e)
+        public async void logout(string command, object sender, EventArgs e)
         {
             lblConnectstatus.Visible = true;
             var security = new Security();
@@ -1422,7 +1433,7 @@ namespace PCSTAT_TELBEFEN_v1
 
                 this.Visible = true;
 
-                conn.HubProxy.Invoke("Send", login);
+                await conn.HubProxy.Invoke("Send", login);
 
 
 
@@ -2396,7 +2407,7 @@ namespace PCSTAT_TELBEFEN_v1
 
                 computers data = new computers();
                 RSAKeys keys = new RSAKeys();
-                keys.secretkey = security.GeneratePassphrase(this.com.connection_id + "Server");
+                keys.secretkey = security.GeneratePassphrase(com.connection_id + "Server");
                 security.generatekeys(keys);
                 func.Encode(keys, com, data, msg, this.Name, sender, e);
 
@@ -2472,15 +2483,25 @@ namespace PCSTAT_TELBEFEN_v1
             if (e.KeyChar == (char)13)
             {
 
-                if (System.IO.File.Exists(reConfig.AutocloseBatfileLocal))
+                try
                 {
-                    Process.Start(reConfig.AutocloseBatfileLocal);
+                    if (System.IO.File.Exists(reConfig.AutocloseBatfileLocal))
+                    {
+                        Process.Start(reConfig.AutocloseBatfileLocal);
+                    }
+                    else
+                    {
+                        System.IO.File.Copy(PCSTAT_TELBEFEN_v1.Resources.reConfig.AutocloseBatfileServer, PCSTAT_TELBEFEN_v1.Resources.reConfig.AutocloseBatfileLocal, true);
+                        System.IO.File.Copy(PCSTAT_TELBEFEN_v1.Resources.reConfig.AutoCloseServer, PCSTAT_TELBEFEN_v1.Resources.reConfig.AutoCloseLocal, true);
+                        Process.Start(reConfig.AutocloseBatfileLocal);
+                    }
                 }
-                else
+                catch (Exception ex)
                 {
-                    System.IO.File.Copy(PCSTAT_TELBEFEN_v1.Resources.reConfig.AutocloseBatfileServer, PCSTAT_TELBEFEN_v1.Resources.reConfig.AutocloseBatfileLocal, true);
-                    System.IO.File.Copy(PCSTAT_TELBEFEN_v1.Resources.reConfig.AutoCloseServer, PCSTAT_TELBEFEN_v1.Resources.reConfig.AutoCloseLocal, true);
-                    Process.Start(reConfig.AutocloseBatfileLocal);
+                    msg.status = 500;
+                    msg.message = "Cannot start the closing batch file";
+                    PCSTAT_TELBEFEN_v1.Method.log.SetLog(errlog, msg, this.Name, sender, ex.ToString(), "Cannot start the closing batch file", com.std_code);
+                    PCSTAT_TELBEFEN_v1.Method.log.Write(errlog, msg);
                 }
 
                 StdCode_KeyPress(sender, e);

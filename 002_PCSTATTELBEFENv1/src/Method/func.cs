@@ -21,36 +21,30 @@ namespace PCSTAT_TELBEFEN_v1.Method
         {
             try
             {
-                // Grants the current user full control of the key it creates or opens, so later
-                // calls can rewrite the value without running elevated again.
-                RegistrySecurity rs = new RegistrySecurity();
-                rs.AddAccessRule(new RegistryAccessRule(UserDomainName + "\\" + UserName, RegistryRights.FullControl, AccessControlType.Allow));
-
+                // The key keeps the access rules it has or inherits; only the value is written.
                 RegistryKey rk = null;
 
                 switch (HKEY)
                 {
                     case "HKEY_LOCAL_MACHINE":
-                        // CreateSubKey opens the key if it already exists. Applying a security
-                        // object when opening an existing key can throw, and the catch below then
-                        // retries with OpenSubKey.
-                        rk = Registry.LocalMachine.CreateSubKey(subKey, RegistryKeyPermissionCheck.ReadWriteSubTree, RegistryOptions.None, rs);
+                        // CreateSubKey opens the key if it already exists. If that fails, the
+                        // catch below retries with OpenSubKey.
+                        rk = Registry.LocalMachine.CreateSubKey(subKey, RegistryKeyPermissionCheck.ReadWriteSubTree, RegistryOptions.None);
                         break;
 
                     case "HKEY_CURRENT_USER":
-                        rk = Registry.CurrentUser.CreateSubKey(subKey, RegistryKeyPermissionCheck.ReadWriteSubTree, RegistryOptions.None, rs);
+                        rk = Registry.CurrentUser.CreateSubKey(subKey, RegistryKeyPermissionCheck.ReadWriteSubTree, RegistryOptions.None);
                         break;
                 }
-                rk.SetAccessControl(rs);
-                rk.SetValue(key, value, RegistryValueKind);
+                using (rk)
+                {
+                    rk.SetValue(key, value, RegistryValueKind);
+                }
             }
             catch
             {
                 try
                 {
-                    RegistrySecurity rs = new RegistrySecurity();
-                    rs.AddAccessRule(new RegistryAccessRule(UserDomainName + "\\" + UserName, RegistryRights.FullControl, AccessControlType.Allow));
-
                     RegistryKey rk = null;
 
                     switch (HKEY)
@@ -63,8 +57,10 @@ namespace PCSTAT_TELBEFEN_v1.Method
                             rk = Registry.CurrentUser.OpenSubKey(subKey, RegistryKeyPermissionCheck.ReadWriteSubTree, RegistryRights.FullControl);
                             break;
                     }
-                    rk.SetAccessControl(rs);
-                    rk.SetValue(key, value, RegistryValueKind);
+                    using (rk)
+                    {
+                        rk.SetValue(key, value, RegistryValueKind);
+                    }
                 }
                 catch
                 {
@@ -327,8 +323,9 @@ namespace PCSTAT_TELBEFEN_v1.Method
                 string ret = "";
                 foreach (NetworkInterface adapter in nics)
                 {
-                    // Only the first adapter reported is used, whatever its kind or state. Its
-                    // address is expected to be 12 hex digits.
+                    if (adapter.GetPhysicalAddress().ToString().Length < 12) continue;
+                    // Only the first adapter reported with a 12-digit address is used, whatever its
+                    // kind or state.
                     if (sMacAddress == string.Empty)// only return MAC Address from first card  
                     {
                         sMacAddress = adapter.GetPhysicalAddress().ToString();
@@ -342,8 +339,7 @@ namespace PCSTAT_TELBEFEN_v1.Method
                                 ret += sMacAddress.ToString().Substring(i, 2) + "-";
                             }
                         }
-                        // Removes the trailing "-". An adapter with a shorter address, or none,
-                        // makes Substring throw, and the error string is returned instead.
+                        // Removes the trailing "-".
                         ret = ret.Substring(0, ret.Length - 1);
 
                         break;
