@@ -9,8 +9,8 @@
 #  - the deployment folder C:\PCSTAT (/PCSTAT here) and the server's files, when missing.
 PCSTAT_ROOT=$(cd "$(dirname "${BASH_SOURCE[0]}")/.." && pwd)
 STUBS=$PCSTAT_ROOT/stubs
-KIOSK_BUILD=$PCSTAT_ROOT/002_PCSTATTELBEFENv1/src/bin/Debug/net48
-UPDATER_BUILD=$PCSTAT_ROOT/001_GETUPDATE/src/bin/Debug/net48
+KIOSK_BUILD=$PCSTAT_ROOT/PCSTAT_TELBEFEN_v1/bin/Debug/net48
+UPDATER_BUILD=$PCSTAT_ROOT/GETUPDATE/bin/Debug/net48
 export PATH="$STUBS/host:$STUBS/out:$PATH"
 export PCSTAT_OPEN="$STUBS/host/open.sh" PCSTAT_PROCESS_NAMES="$STUBS/out/names"
 export LD_PRELOAD="$STUBS/out/libwinpath.so" LD_LIBRARY_PATH="$STUBS/out${LD_LIBRARY_PATH:+:$LD_LIBRARY_PATH}"
@@ -26,7 +26,7 @@ fi
 pgrep -x trayer > /dev/null || { trayer --edge bottom --align right --widthtype request --height 24 > /dev/null 2>&1 & }
 
 mkdir -p "$STUBS/out/www"
-[ -f "$STUBS/out/www/playlist_net.zip" ] || (cd "$PCSTAT_ROOT/002_PCSTATTELBEFENv1/deploy" && python3 -m zipfile -c "$STUBS/out/www/playlist_net.zip" playlist_net.ini)
+[ -f "$STUBS/out/www/playlist_net.zip" ] || (cd "$PCSTAT_ROOT/PCSTAT_TELBEFEN_v1/deploy" && python3 -m zipfile -c "$STUBS/out/www/playlist_net.zip" playlist_net.ini)
 [ -f "$STUBS/out/www/pcstat_libubru.exe" ] || cp "$KIOSK_BUILD/pcstat_libubru.exe" "$UPDATER_BUILD/GETUPDATE.exe" "$STUBS/out/www/"
 # The libraries always come from the build, each as a new file: a running kiosk keeps the one it
 # has mapped (rewriting it in place crashes that kiosk). The two programs only when missing, since
