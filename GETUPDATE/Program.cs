@@ -29,11 +29,11 @@ namespace GETUPDATE
             var version = FileVersionInfo.GetVersionInfo(executingAssembly.Location);
             var currentVersion = version.FileVersion;
             Console.Title = "PCSTAT_TELBEFEN updating (Developed by Mr.John Doe) Version " + currentVersion;
-            DeleteMenu(GetSystemMenu(GetConsoleWindow(), false), 61536, 0);
+            DeleteMenu(GetSystemMenu(GetConsoleWindow(), false), SC_CLOSE, MF_BYCOMMAND);
             var exeName = "pcstat_libubru.exe";
             var clientExePath = Resource.ClientPath + "\\" + exeName;
             DownloadVideoPlaylist();
-            if (!GetUpateFromURL())
+            if (!GetUpdateFromURL())
                 GetUpdateFromLan();
             else
             {
@@ -56,8 +56,8 @@ namespace GETUPDATE
                 {
                     var webClient = new WebClient();
                     var remoteUri = Resource.RemoteUri;
-                    var address = new Uri(remoteUri + "playlist_net.zip");
-                    webClient.DownloadFile(address, Resource.ClientPath + "\\playlist_net.zip");
+                    var address = new Uri(remoteUri + zipName);
+                    webClient.DownloadFile(address, zipPath);
                     ZipFile.ExtractToDirectory(zipPath, extractPath);
                     Console.WriteLine("Downloading playlist are success");
                     downloaded = true;
@@ -70,7 +70,7 @@ namespace GETUPDATE
             return downloaded;
         }
 
-        private static bool GetUpateFromURL()
+        private static bool GetUpdateFromURL()
         {
             var updated = false;
             Console.WriteLine("Checking a new version of PCSTAT @ TELBEFEN from URL Please wait a moment....");
@@ -82,21 +82,19 @@ namespace GETUPDATE
                 try
                 {
                     var remoteUri = Resource.RemoteUri;
-                    var remoteFileName = fileName;
-                    string address = null;
                     var webClient = new WebClient();
-                    address = remoteUri + remoteFileName;
+                    var address = remoteUri + fileName;
                     var source = webClient.DownloadString(Resource.UpdateURL);
                     var index = source.IndexOf("PATCH Update v");
                     if (index < 0) throw new FormatException("No version on the update page");
                     var latestVersion = source.Substring(index + 14, 14);
-                    if (versionInfo.FileVersion.ToString() != latestVersion)
+                    if (versionInfo.FileVersion != latestVersion)
                     {
-                        Console.WriteLine("Kill Process \"{0}\"", remoteFileName);
+                        Console.WriteLine("Kill Process \"{0}\"", fileName);
                         foreach (var process in Process.GetProcessesByName("pcstat_libubru")) process.Kill();
-                        Console.WriteLine("Downloading File \"{0}\" Version \"{1}\" .......\n", remoteFileName, latestVersion);
+                        Console.WriteLine("Downloading File \"{0}\" Version \"{1}\" .......\n", fileName, latestVersion);
                         webClient.DownloadFile(address, clientExePath);
-                        Console.WriteLine("Successfully Downloaded File \"{0}\" Version \"{1}\"", remoteFileName, latestVersion);
+                        Console.WriteLine("Successfully Downloaded File \"{0}\" Version \"{1}\"", fileName, latestVersion);
                     }
 
                     updated = true;
@@ -104,7 +102,6 @@ namespace GETUPDATE
                 catch (Exception ex)
                 {
                     Console.WriteLine("Downloaded File  Error \"{0}", ex.ToString());
-                    updated = false;
                 }
                 finally
                 {
@@ -239,35 +236,28 @@ namespace GETUPDATE
 
         private static void GetUpdate(string Clientpath, string Updatepath)
         {
-            try
+            if (File.Exists(Clientpath) && File.Exists(Updatepath))
             {
-                if (File.Exists(Clientpath) && File.Exists(Updatepath))
+                var clientVersionInfo = FileVersionInfo.GetVersionInfo(Clientpath);
+                var updateVersionInfo = FileVersionInfo.GetVersionInfo(Updatepath);
+                if (clientVersionInfo.FileVersion != updateVersionInfo.FileVersion)
                 {
-                    var clientVersionInfo = FileVersionInfo.GetVersionInfo(Clientpath);
-                    var updateVersionInfo = FileVersionInfo.GetVersionInfo(Updatepath);
-                    if (clientVersionInfo.FileVersion != updateVersionInfo.FileVersion)
-                    {
-                        foreach (var process in Process.GetProcessesByName("pcstat_libubru")) process.Kill();
-                        Console.WriteLine("Updating version From : " + clientVersionInfo.FileVersion + "  To  " +
-                                          updateVersionInfo.FileVersion);
-                        File.Copy(Updatepath, Clientpath, true);
-                    }
+                    foreach (var process in Process.GetProcessesByName("pcstat_libubru")) process.Kill();
+                    Console.WriteLine("Updating version From : " + clientVersionInfo.FileVersion + "  To  " +
+                                      updateVersionInfo.FileVersion);
+                    File.Copy(Updatepath, Clientpath, true);
+                }
 
-                    Console.WriteLine("Updating are started...");
-                    Process.Start(Clientpath);
-                    Console.WriteLine("Updated version From : " + clientVersionInfo.FileVersion + "  To  " +
-                                      updateVersionInfo.FileVersion + " are successfully");
-                }
-                else
-                {
-                    Console.WriteLine("Have no a new version of PCSTAT@TELBEFEN");
-                    Thread.Sleep(5000);
-                    Process.Start(Clientpath);
-                }
+                Console.WriteLine("Updating are started...");
+                Process.Start(Clientpath);
+                Console.WriteLine("Updated version From : " + clientVersionInfo.FileVersion + "  To  " +
+                                  updateVersionInfo.FileVersion + " are successfully");
             }
-            catch
+            else
             {
-                throw;
+                Console.WriteLine("Have no a new version of PCSTAT@TELBEFEN");
+                Thread.Sleep(5000);
+                Process.Start(Clientpath);
             }
         }
     }
