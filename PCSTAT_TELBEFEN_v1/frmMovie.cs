@@ -174,7 +174,7 @@ namespace PCSTAT_TELBEFEN_v1
             {
                 // Node text is the folder name without the root, so path + FullPath (joined with
                 // "\") rebuilds the file path, e.g. "D:\MOVIES\" + "Action\film.mp4".
-                treeView1.Nodes.Add(dir.ToString().Substring(path.Length));
+                treeView1.Nodes.Add(dir.Substring(path.Length));
                 try
                 {
                     var files = Directory.GetFiles(dir);
@@ -341,9 +341,8 @@ namespace PCSTAT_TELBEFEN_v1
                     ErrMsg msg = new ErrMsg();
                     MovieLog movlog = new MovieLog();
                     computer_details pcDetail = new computer_details();
-                    func json = new func();
 
-                    json.GetWorkGroup(pcDetail);
+                    func.GetWorkGroup(pcDetail);
 
                     msg.message = "Started : " + movie_name;
                     msg.status = 200;
@@ -360,8 +359,8 @@ namespace PCSTAT_TELBEFEN_v1
                     movlog.msg_message = sec.Encrypt_RSA("เริ่มเล่น Video", rsaKeys);
                     movlog.msg_nameofuser = sec.Encrypt_RSA(pcDetail.username, rsaKeys);
 
-                    movlog.pc_local_ip = sec.Encrypt_RSA(json.GetLocalIPAddress(), rsaKeys);
-                    movlog.pc_mac_address = sec.Encrypt_RSA(json.GetMACAddress(), rsaKeys);
+                    movlog.pc_local_ip = sec.Encrypt_RSA(func.GetLocalIPAddress(), rsaKeys);
+                    movlog.pc_mac_address = sec.Encrypt_RSA(func.GetMACAddress(), rsaKeys);
                     movlog.pc_name_receiver = sec.Encrypt_RSA("SERVER2017", rsaKeys);
                     movlog.pc_name_sender = sec.Encrypt_RSA(pcDetail.computer_name, rsaKeys);
                     movlog.pc_username = sec.Encrypt_RSA(pcDetail.username, rsaKeys);
@@ -407,9 +406,8 @@ namespace PCSTAT_TELBEFEN_v1
                     ErrMsg msg = new ErrMsg();
                     MovieLog movlog = new MovieLog();
                     computer_details pcDetail = new computer_details();
-                    func json = new func();
 
-                    json.GetWorkGroup(pcDetail);
+                    func.GetWorkGroup(pcDetail);
 
                     msg.message = "Endded : " + movie_name;
                     msg.status = 200;
@@ -458,7 +456,7 @@ namespace PCSTAT_TELBEFEN_v1
         /// </summary>
         private void timer1_Tick_1(object sender, EventArgs e)
         {
-            movie_name = treeView1.SelectedNode.FullPath.ToString();
+            movie_name = treeView1.SelectedNode.FullPath;
             string name = path + movie_name;
             Process.Start(name);
 
@@ -731,7 +729,7 @@ namespace PCSTAT_TELBEFEN_v1
             try
             {
 
-                var videtoName = e.Node.FullPath.ToString();
+                var videtoName = e.Node.FullPath;
                 // Poster sits next to the video with the same name, e.g. "Action\film.mp4" looks
                 // for "D:\MOVIES\Action\film.jpg", then ".png". Errors keep the current poster.
                 string image = path + videtoName.Substring(0, videtoName.Length - 4) + ".jpg";
@@ -773,7 +771,7 @@ namespace PCSTAT_TELBEFEN_v1
                 // Set when a running player was killed; the new film is then started one second
                 // later by t_started instead of right away.
                 bool u300 = false;
-                movie_name = treeView1.SelectedNode.FullPath.ToString();
+                movie_name = treeView1.SelectedNode.FullPath;
                 string name = path + movie_name;
                 var fext = name.Substring(name.Length - 4, 4);
                 if (fext == ".mkv" || fext == ".mp4" || fext == ".wmv")
@@ -831,7 +829,7 @@ namespace PCSTAT_TELBEFEN_v1
                 {
                     var oldMovie = movie_name;
                     bool u300 = false;
-                    movie_name = treeView1.SelectedNode.FullPath.ToString();
+                    movie_name = treeView1.SelectedNode.FullPath;
                     string name = path + movie_name;
                     var fext = name.Substring(name.Length - 4, 4);
                     if (fext == ".mkv" || fext == ".mp4" || fext == ".wmv")
@@ -886,7 +884,7 @@ namespace PCSTAT_TELBEFEN_v1
             {
                 try
                 {
-                    var videtoName = treeView1.SelectedNode.FullPath.ToString();
+                    var videtoName = treeView1.SelectedNode.FullPath;
                     string image = path + videtoName.Substring(0, videtoName.Length - 4) + ".jpg";
                     if (File.Exists(image))
                     {

@@ -64,8 +64,7 @@ namespace PCSTAT_TELBEFEN_v1
         {
             bool fEatKeystroke = false;
 
-            int wparamTyped = wParam;
-            if (wparamTyped == 256 || wparamTyped == 257 || wparamTyped == 260 || wparamTyped == 261)
+            if (wParam == 256 || wParam == 257 || wParam == 260 || wParam == 261)
             {
                 // Disable the system key combinations
                 fEatKeystroke =
@@ -128,8 +127,7 @@ namespace PCSTAT_TELBEFEN_v1
             tmp_female = System.DateTime.Now.Year.ToString("0000") + System.DateTime.Now.Month.ToString("00") + System.DateTime.Now.Day.ToString("00") + "02";
 
             computer_details pcinfo = new computer_details();
-            PCSTAT_TELBEFEN_v1.Method.func workgroupFunc = new Method.func();
-            workgroupFunc.GetWorkGroup(pcinfo);
+            func.GetWorkGroup(pcinfo);
             switch (pcinfo.workgroup)
             {
                 case "LAB1":
@@ -559,7 +557,6 @@ namespace PCSTAT_TELBEFEN_v1
         {
             computers coms = new computers();
             RSAKeys keys = new RSAKeys();
-            Security security = new Security();
             ErrLog errLog = new ErrLog();
             ErrMsg err = new ErrMsg();
 
@@ -603,7 +600,7 @@ namespace PCSTAT_TELBEFEN_v1
                                 }
                                 catch (InvalidCastException icex)
                                 {
-                                    PCSTAT_TELBEFEN_v1.Method.log.SetLog(errLog, err, this.Name.ToString(), sender, e.ToString(), "ตำแหน่งที่ 0 Error when pause window medial player", std_code);
+                                    PCSTAT_TELBEFEN_v1.Method.log.SetLog(errLog, err, this.Name, sender, e.ToString(), "ตำแหน่งที่ 0 Error when pause window medial player", std_code);
                                     PCSTAT_TELBEFEN_v1.Method.log.Write(errLog, err);
 
                                     if (System.IO.File.Exists(reConfig.AutocloseBatfileLocal))
@@ -620,7 +617,7 @@ namespace PCSTAT_TELBEFEN_v1
                                 }
 
                                 this.Visible = false;
-                                PCSTAT_TELBEFEN_v1.Method.log.SetLog(errLog, err, this.Name.ToString(), sender, e.ToString(), "ตำแหน่งที่ 1", std_code);
+                                PCSTAT_TELBEFEN_v1.Method.log.SetLog(errLog, err, this.Name, sender, e.ToString(), "ตำแหน่งที่ 1", std_code);
                                 PCSTAT_TELBEFEN_v1.Method.log.Write(errLog, err);
                                 std_code = coms.std_code;
                                 txtStdCode.Text = "";
@@ -631,34 +628,34 @@ namespace PCSTAT_TELBEFEN_v1
                                 func.EnableStartMenu();
                                 func.EnableXAMLStartMenu();
 
-                                PCSTAT_TELBEFEN_v1.Method.log.SetLog(errLog, err, this.Name.ToString(), sender, e.ToString(), "ตำแหน่งที่ 2", std_code);
+                                PCSTAT_TELBEFEN_v1.Method.log.SetLog(errLog, err, this.Name, sender, e.ToString(), "ตำแหน่งที่ 2", std_code);
                                 PCSTAT_TELBEFEN_v1.Method.log.Write(errLog, err);
 
                                 try
                                 {
                                     try
                                     {
-                                        PCSTAT_TELBEFEN_v1.Method.log.SetLog(errLog, err, this.Name.ToString(), sender, e.ToString(), "ทดลอง pause windows media player", std_code);
+                                        PCSTAT_TELBEFEN_v1.Method.log.SetLog(errLog, err, this.Name, sender, e.ToString(), "ทดลอง pause windows media player", std_code);
                                         PCSTAT_TELBEFEN_v1.Method.log.Write(errLog, err);
-                                        PCSTAT_TELBEFEN_v1.Method.log.SetLog(errLog, err, this.Name.ToString(), sender, e.ToString(), "pause สำเร็จ", std_code);
+                                        PCSTAT_TELBEFEN_v1.Method.log.SetLog(errLog, err, this.Name, sender, e.ToString(), "pause สำเร็จ", std_code);
                                         PCSTAT_TELBEFEN_v1.Method.log.Write(errLog, err);
                                     }
                                     catch (Exception ex)
                                     {
-                                        PCSTAT_TELBEFEN_v1.Method.log.SetLog(errLog, err, this.Name.ToString(), sender, e.ToString(), "pause error " + ex.ToString(), std_code);
+                                        PCSTAT_TELBEFEN_v1.Method.log.SetLog(errLog, err, this.Name, sender, e.ToString(), "pause error " + ex.ToString(), std_code);
                                         PCSTAT_TELBEFEN_v1.Method.log.Write(errLog, err);
 
                                         try
                                         {
-                                            PCSTAT_TELBEFEN_v1.Method.log.SetLog(errLog, err, this.Name.ToString(), sender, e.ToString(), "ทดลอง stop windows media player" + ex.ToString(), std_code);
+                                            PCSTAT_TELBEFEN_v1.Method.log.SetLog(errLog, err, this.Name, sender, e.ToString(), "ทดลอง stop windows media player" + ex.ToString(), std_code);
                                             PCSTAT_TELBEFEN_v1.Method.log.Write(errLog, err);
                                             this.wmp1.Ctlcontrols.stop();
-                                            PCSTAT_TELBEFEN_v1.Method.log.SetLog(errLog, err, this.Name.ToString(), sender, e.ToString(), "stop สำเร็จ", std_code);
+                                            PCSTAT_TELBEFEN_v1.Method.log.SetLog(errLog, err, this.Name, sender, e.ToString(), "stop สำเร็จ", std_code);
                                             PCSTAT_TELBEFEN_v1.Method.log.Write(errLog, err);
                                         }
                                         catch (InvalidCastException iex)
                                         {
-                                            PCSTAT_TELBEFEN_v1.Method.log.SetLog(errLog, err, this.Name.ToString(), sender, e.ToString(), "stop error " + iex.ToString(), std_code);
+                                            PCSTAT_TELBEFEN_v1.Method.log.SetLog(errLog, err, this.Name, sender, e.ToString(), "stop error " + iex.ToString(), std_code);
                                             PCSTAT_TELBEFEN_v1.Method.log.Write(errLog, err);
 
                                         }
@@ -686,7 +683,7 @@ namespace PCSTAT_TELBEFEN_v1
                                 }
 
 
-                                PCSTAT_TELBEFEN_v1.Method.log.SetLog(errLog, err, this.Name.ToString(), sender, e.ToString(), "ตำแหน่งที่ 3", std_code);
+                                PCSTAT_TELBEFEN_v1.Method.log.SetLog(errLog, err, this.Name, sender, e.ToString(), "ตำแหน่งที่ 3", std_code);
                                 PCSTAT_TELBEFEN_v1.Method.log.Write(errLog, err);
 
                             }
@@ -696,7 +693,7 @@ namespace PCSTAT_TELBEFEN_v1
                                 err.message = "Error ขณะ SetText";
                                 PCSTAT_TELBEFEN_v1.Method.log.SetLog(errlog, err, this.Name, sender, ex.ToString(), "ตรวจสอบข้อมูลล้มเหลว", Security.Secret_key(coms.std_code));
                                 PCSTAT_TELBEFEN_v1.Method.log.Write(errlog, err);
-                                PCSTAT_TELBEFEN_v1.Method.log.SetLog(errLog, err, this.Name.ToString(), sender, e.ToString(), "ตำแหน่งที่ 4 Error", std_code);
+                                PCSTAT_TELBEFEN_v1.Method.log.SetLog(errLog, err, this.Name, sender, e.ToString(), "ตำแหน่งที่ 4 Error", std_code);
                                 PCSTAT_TELBEFEN_v1.Method.log.Write(errLog, err);
 
                             }
@@ -1034,25 +1031,23 @@ namespace PCSTAT_TELBEFEN_v1
                 }
                 else
                 {
-                    playlist_path = PCSTAT_TELBEFEN_v1.Resources.reConfig.LAB3_Playlist;
                     playlist_path = System.Windows.Forms.Application.StartupPath + "\\playlist_net.ini";
                     LAB = reConfig.LAB3_VDO + "/";
                 }
 
                 if (System.IO.File.Exists(playlist_path))
                 {
-                    string path = @playlist_path ?? "";
                     string playlist = "";
 
-                    using (StreamReader sr = new StreamReader(path))
+                    using (StreamReader sr = new StreamReader(playlist_path))
                     {
                         playlist = sr.ReadToEnd();
                         sr.Close();
                     }
 
-                    public_playlist = Regex.Split(playlist.ToString(), "\r\n");
+                    public_playlist = Regex.Split(playlist, "\r\n");
                     //Name Playlist Name
-                    string playlistname = Environment.MachineName.ToString().ToUpper() + "_" + DateTime.Now.Year.ToString("0000") + DateTime.Now.Month.ToString("00") + DateTime.Now.Day.ToString("00") + DateTime.Now.Hour.ToString("00") + DateTime.Now.Minute.ToString("00") + DateTime.Now.Second.ToString("00");
+                    string playlistname = Environment.MachineName.ToUpper() + "_" + DateTime.Now.Year.ToString("0000") + DateTime.Now.Month.ToString("00") + DateTime.Now.Day.ToString("00") + DateTime.Now.Hour.ToString("00") + DateTime.Now.Minute.ToString("00") + DateTime.Now.Second.ToString("00");
                     WMPLib.IWMPPlaylist playlist2 = wmp1.playlistCollection.newPlaylist("plst_" + playlistname);
 
 
@@ -1402,7 +1397,6 @@ namespace PCSTAT_TELBEFEN_v1
             try
             {
                 computers login = new computers();
-                Security security1 = new Security();
                 RSAKeys keys = new RSAKeys();
 
                 login.std_code = security.Encrypt_RSA(std_code, keys);
@@ -1668,10 +1662,9 @@ namespace PCSTAT_TELBEFEN_v1
                     computers com = new computers();
                     if (conn.Connection.ConnectionId != null)
                     {
-                        com.connection_id = conn.Connection.ConnectionId.ToString();
+                        com.connection_id = conn.Connection.ConnectionId;
                     }
                     RSAKeys keys = new RSAKeys();
-                    Security security = new Security();
                     com.pc_name_sender = s.Encrypt_RSA(System.Environment.MachineName, keys);
                     com.pc_name_receiver = s.Encrypt_RSA(pcname_or_workgroup, keys);
                     com.msg_command = s.Encrypt_RSA("SIGNOUTALL", keys);
@@ -1728,10 +1721,9 @@ namespace PCSTAT_TELBEFEN_v1
                     computers com = new computers();
                     if (conn.Connection.ConnectionId != null)
                     {
-                        com.connection_id = conn.Connection.ConnectionId.ToString();
+                        com.connection_id = conn.Connection.ConnectionId;
                     }
                     RSAKeys keys = new RSAKeys();
-                    Security security = new Security();
                     com.pc_name_sender = s.Encrypt_RSA(System.Environment.MachineName, keys);
                     com.pc_name_receiver = s.Encrypt_RSA(pcname_or_workgroup, keys);
                     com.msg_command = s.Encrypt_RSA("SIGNINALL", keys);
@@ -1890,12 +1882,11 @@ namespace PCSTAT_TELBEFEN_v1
                 {
                     computers com = new computers();
                     RSAKeys keys = new RSAKeys();
-                    Security security = new Security();
                     if (conn.Connection.ConnectionId != null)
                     {
-                        com.connection_id = conn.Connection.ConnectionId.ToString();
-                        com.pc_name_sender = s.Encrypt_RSA(System.Environment.MachineName, keys); ;
-                        com.pc_name_receiver = s.Encrypt_RSA(pcname_or_workgroup, keys); ;
+                        com.connection_id = conn.Connection.ConnectionId;
+                        com.pc_name_sender = s.Encrypt_RSA(System.Environment.MachineName, keys);
+                        com.pc_name_receiver = s.Encrypt_RSA(pcname_or_workgroup, keys);
                         com.msg_command = s.Encrypt_RSA("CLOSEALL", keys);
                         com.status = s.Encrypt_RSA("300", keys);
                         com.message = s.Encrypt_RSA("ปิดโปรแกรมเครื่องอื่น ๆ", keys);
@@ -1978,10 +1969,9 @@ namespace PCSTAT_TELBEFEN_v1
                 {
                     computers com = new computers();
                     RSAKeys keys = new RSAKeys();
-                    Security security = new Security();
                     if (conn.Connection.ConnectionId != null)
                     {
-                        com.connection_id = conn.Connection.ConnectionId.ToString();
+                        com.connection_id = conn.Connection.ConnectionId;
                         com.pc_name_sender = s.Encrypt_RSA(System.Environment.MachineName, keys);
                         com.pc_name_receiver = s.Encrypt_RSA(pcname_or_workgroup, keys);
                         com.msg_command = s.Encrypt_RSA("SHUTDOWN", keys);
@@ -2062,12 +2052,11 @@ namespace PCSTAT_TELBEFEN_v1
                 {
                     computers com = new computers();
                     RSAKeys keys = new RSAKeys();
-                    Security security = new Security();
                     if (conn.Connection.ConnectionId != null)
                     {
-                        com.connection_id = conn.Connection.ConnectionId.ToString();
-                        com.pc_name_sender = s.Encrypt_RSA(System.Environment.MachineName, keys); ;
-                        com.pc_name_receiver = s.Encrypt_RSA(pcname_or_workgroup, keys); ;
+                        com.connection_id = conn.Connection.ConnectionId;
+                        com.pc_name_sender = s.Encrypt_RSA(System.Environment.MachineName, keys);
+                        com.pc_name_receiver = s.Encrypt_RSA(pcname_or_workgroup, keys);
                         com.msg_command = s.Encrypt_RSA("RESTART", keys);
                         com.status = s.Encrypt_RSA("300", keys);
                         com.message = s.Encrypt_RSA("Admin สั่งให้เครื่องอื่น ๆ Restart", keys);
@@ -2393,13 +2382,10 @@ namespace PCSTAT_TELBEFEN_v1
 
                 if (conn.Connection.ConnectionId != null)
                 {
-                    com.connection_id = conn.Connection.ConnectionId.ToString();
+                    com.connection_id = conn.Connection.ConnectionId;
                 }
 
-                string date, time;
-                date = DateTime.Now.Year.ToString("0000") + "-" + DateTime.Now.Month.ToString("00") + "-" + DateTime.Now.Day.ToString("00");
-                time = "";
-                func.GetCurrentDateTime(out date, out time);
+                func.GetCurrentDateTime(out string date, out string time);
                 com.use_start_date = date;
                 com.use_start_time = time;
                 com.use_end_date = "";
@@ -2439,7 +2425,7 @@ namespace PCSTAT_TELBEFEN_v1
                 }
                 catch (Exception ex)
                 {
-                    lblConnectstatus.Text = " Cannot send data to server : " + ex.Message.ToString();
+                    lblConnectstatus.Text = " Cannot send data to server : " + ex.Message;
                     msg.status = 500;
                     msg.message = "Cannot send data to server";
                     PCSTAT_TELBEFEN_v1.Method.log.SetLog(errlog, msg, this.Name, sender, ex.ToString(), this.com.msg_command + " " + this.com.msg_message + " Cannot send data to server ", Security.Secret_key(com.std_code));

@@ -249,25 +249,25 @@ namespace PCSTAT_TELBEFEN_v1.Method
                 // The passphrase is computed but not used by anything shown here.
                 var passphrase = security.GeneratePassphrase(com_encoded.connection_id);
 
-                com_decode.std_code = security.Decrypt_RSA((string)com_encoded.std_code, rsakeys);
-                com_decode.hub_server = security.Decrypt_RSA((string)com_encoded.hub_server, rsakeys);
-                com_decode.msg_nameofuser = security.Decrypt_RSA((string)com_encoded.msg_nameofuser, rsakeys);
-                com_decode.pc_local_ip = security.Decrypt_RSA((string)com_encoded.pc_local_ip, rsakeys);
-                com_decode.pc_mac_address = security.Decrypt_RSA((string)com_encoded.pc_mac_address, rsakeys);
-                com_decode.pc_name_receiver = security.Decrypt_RSA((string)com_encoded.pc_name_receiver, rsakeys);
-                com_decode.pc_name_sender = security.Decrypt_RSA((string)com_encoded.pc_name_sender, rsakeys);
-                com_decode.pc_username = security.Decrypt_RSA((string)com_encoded.pc_username, rsakeys);
-                com_decode.pc_workgroup = security.Decrypt_RSA((string)com_encoded.pc_workgroup, rsakeys);
-                com_decode.user_type = security.Decrypt_RSA((string)com_encoded.user_type, rsakeys);
-                com_decode.status = security.Decrypt_RSA((string)com_encoded.status, rsakeys);
-                com_decode.use_end_date = security.Decrypt_RSA((string)com_encoded.use_end_date, rsakeys);
-                com_decode.use_end_time = security.Decrypt_RSA((string)com_encoded.use_end_time, rsakeys);
-                com_decode.use_start_date = security.Decrypt_RSA((string)com_encoded.use_start_date, rsakeys);
-                com_decode.use_start_time = security.Decrypt_RSA((string)com_encoded.use_start_time, rsakeys);
+                com_decode.std_code = security.Decrypt_RSA(com_encoded.std_code, rsakeys);
+                com_decode.hub_server = security.Decrypt_RSA(com_encoded.hub_server, rsakeys);
+                com_decode.msg_nameofuser = security.Decrypt_RSA(com_encoded.msg_nameofuser, rsakeys);
+                com_decode.pc_local_ip = security.Decrypt_RSA(com_encoded.pc_local_ip, rsakeys);
+                com_decode.pc_mac_address = security.Decrypt_RSA(com_encoded.pc_mac_address, rsakeys);
+                com_decode.pc_name_receiver = security.Decrypt_RSA(com_encoded.pc_name_receiver, rsakeys);
+                com_decode.pc_name_sender = security.Decrypt_RSA(com_encoded.pc_name_sender, rsakeys);
+                com_decode.pc_username = security.Decrypt_RSA(com_encoded.pc_username, rsakeys);
+                com_decode.pc_workgroup = security.Decrypt_RSA(com_encoded.pc_workgroup, rsakeys);
+                com_decode.user_type = security.Decrypt_RSA(com_encoded.user_type, rsakeys);
+                com_decode.status = security.Decrypt_RSA(com_encoded.status, rsakeys);
+                com_decode.use_end_date = security.Decrypt_RSA(com_encoded.use_end_date, rsakeys);
+                com_decode.use_end_time = security.Decrypt_RSA(com_encoded.use_end_time, rsakeys);
+                com_decode.use_start_date = security.Decrypt_RSA(com_encoded.use_start_date, rsakeys);
+                com_decode.use_start_time = security.Decrypt_RSA(com_encoded.use_start_time, rsakeys);
                 com_decode.connection_id = com_encoded.connection_id;
-                com_decode.message = security.Decrypt_RSA((string)com_encoded.message, rsakeys);
-                com_decode.msg_command = security.Decrypt_RSA((string)com_encoded.msg_command, rsakeys);
-                com_decode.msg_message = security.Decrypt_RSA((string)com_encoded.msg_message, rsakeys);
+                com_decode.message = security.Decrypt_RSA(com_encoded.message, rsakeys);
+                com_decode.msg_command = security.Decrypt_RSA(com_encoded.msg_command, rsakeys);
+                com_decode.msg_message = security.Decrypt_RSA(com_encoded.msg_message, rsakeys);
                 security.DeleteKeyInCSP(rsakeys.secretkey);
 
                 msg.status = 200; msg.message = "Decoded Computer object are successfully";
@@ -336,7 +336,7 @@ namespace PCSTAT_TELBEFEN_v1.Method
                         {
                             if (i % 2 == 0 && i != 11)
                             {
-                                ret += sMacAddress.ToString().Substring(i, 2) + "-";
+                                ret += sMacAddress.Substring(i, 2) + "-";
                             }
                         }
                         // Removes the trailing "-".
