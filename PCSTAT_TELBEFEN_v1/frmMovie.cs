@@ -107,13 +107,13 @@ namespace PCSTAT_TELBEFEN_v1
         public void KillStartMenu()
         {
             int hwnd = FindWindow("Shell_TrayWnd", "");
-            ShowWindow(hwnd, 0);
+            ShowWindow(hwnd, SW_HIDE);
         }
 
         public static void ShowStartMenu()
         {
             int hwnd = FindWindow("Shell_TrayWnd", "");
-            ShowWindow(hwnd, 1);
+            ShowWindow(hwnd, SW_SHOW);
         }
 
 

@@ -170,7 +170,7 @@ namespace PCSTAT_TELBEFEN_v1
             {
                 System.Net.WebClient client = new System.Net.WebClient();
                 string remoteUri = reConfig.remoteUri;
-                Uri uri = new Uri(remoteUri + "GETUPDATE.exe");
+                Uri uri = new Uri(remoteUri + fileName);
                 client.DownloadFile(uri, localPath);
                 Console.WriteLine("Downloading playlist are success");
                 isDownloaded = true;
@@ -2119,7 +2119,7 @@ namespace PCSTAT_TELBEFEN_v1
 
         private void mnu_signout_pcname_or_workgroup_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 string pc = mnu_signout_pcname_or_workgroup.Text.Trim();
                 autoshowpcname(pc);
@@ -2129,7 +2129,7 @@ namespace PCSTAT_TELBEFEN_v1
 
         private void mnu_signin_pcname_or_workgroup_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 string pc = mnu_signin_pcname_or_workgroup.Text.Trim();
                 autoshowpcname(pc);
@@ -2148,7 +2148,7 @@ namespace PCSTAT_TELBEFEN_v1
 
         private void mnu_closeprogram_pcname_or_workgroup_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 string pc = mnu_closeprogram_pcname_or_workgroup.Text.Trim();
                 autoshowpcname(pc);
@@ -2160,7 +2160,7 @@ namespace PCSTAT_TELBEFEN_v1
 
         private void mnu_shutdown_pcname_or_workgroup_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 string pc = mnu_shutdown_pcname_or_workgroup.Text.Trim();
                 autoshowpcname(pc);
@@ -2170,7 +2170,7 @@ namespace PCSTAT_TELBEFEN_v1
 
         private void mnu_restart_pcname_or_workgroup_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 string pc = mnu_restart_pcname_or_workgroup.Text.Trim();
                 autoshowpcname(pc);
@@ -2466,7 +2466,7 @@ namespace PCSTAT_TELBEFEN_v1
 
         private void txtStdCode_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
 
                 try
@@ -2569,7 +2569,7 @@ namespace PCSTAT_TELBEFEN_v1
             txtStdCode.Text = tmp_female;
 
             txtStdCode.Visible = true;
-            StdCode_KeyPress(sender, new KeyPressEventArgs((char)13));
+            StdCode_KeyPress(sender, new KeyPressEventArgs((char)Keys.Enter));
         }
 
         private void btnMale_Click(object sender, EventArgs e)
@@ -2582,7 +2582,7 @@ namespace PCSTAT_TELBEFEN_v1
             btnback.Visible = true;
             txtStdCode.Text = tmp_male;
             txtStdCode.Visible = true;
-            StdCode_KeyPress(sender, new KeyPressEventArgs((char)13));
+            StdCode_KeyPress(sender, new KeyPressEventArgs((char)Keys.Enter));
         }
         #endregion "StdCode Event"
 
