@@ -70,7 +70,7 @@ namespace PCSTAT_TELBEFEN_v1
             // t_ended
             // 
             this.t_ended.Interval = 1000;
-            this.t_ended.Tick += new System.EventHandler(this.timer2_Tick);
+            this.t_ended.Tick += new System.EventHandler(this.t_ended_Tick);
             // 
             // txtStatus
             // 
@@ -87,13 +87,13 @@ namespace PCSTAT_TELBEFEN_v1
             this.txtStatus.Size = new System.Drawing.Size(536, 71);
             this.txtStatus.TabIndex = 3;
             this.txtStatus.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
-            this.txtStatus.KeyDown += new System.Windows.Forms.KeyEventHandler(this.textBox1_KeyDown);
-            this.txtStatus.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox1_KeyPress);
+            this.txtStatus.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtStatus_KeyDown);
+            this.txtStatus.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtStatus_KeyPress);
             // 
             // t_started
             // 
             this.t_started.Interval = 1000;
-            this.t_started.Tick += new System.EventHandler(this.timer1_Tick_1);
+            this.t_started.Tick += new System.EventHandler(this.t_started_Tick);
             // 
             // pictureBox1
             // 
@@ -108,7 +108,7 @@ namespace PCSTAT_TELBEFEN_v1
             // t_thisClose
             // 
             this.t_thisClose.Interval = 500;
-            this.t_thisClose.Tick += new System.EventHandler(this.timer3_Tick);
+            this.t_thisClose.Tick += new System.EventHandler(this.t_thisClose_Tick);
             // 
             // lblstatus
             // 

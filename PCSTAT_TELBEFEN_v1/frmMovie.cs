@@ -249,9 +249,9 @@ namespace PCSTAT_TELBEFEN_v1
             conn.HubProxy = conn.Connection.CreateHubProxy("moviehub");
 
             //receive movie log result
-            conn.HubProxy.On<MovieLog>("return_movielog", (MovieLog) =>
+            conn.HubProxy.On<MovieLog>("return_movielog", (movielog) =>
 
-                this.Invoke(new Action(() => GetReturn(MovieLog, sender, e))));
+                this.Invoke(new Action(() => GetReturn(movielog, sender, e))));
 
             try
             {
@@ -299,7 +299,7 @@ namespace PCSTAT_TELBEFEN_v1
             }));
         }
 
-        private void timer2_Tick(object sender, EventArgs e)
+        private void t_ended_Tick(object sender, EventArgs e)
         {
             // Any running "vlc" or "Video.UI" process counts as playback, not only the one this
             // form started.
@@ -454,7 +454,7 @@ namespace PCSTAT_TELBEFEN_v1
         /// Deferred start used after a running player was killed: one second later it plays
         /// whatever node is selected then, and arms end polling.
         /// </summary>
-        private void timer1_Tick_1(object sender, EventArgs e)
+        private void t_started_Tick(object sender, EventArgs e)
         {
             movie_name = treeView1.SelectedNode.FullPath;
             string name = path + movie_name;
@@ -570,7 +570,7 @@ namespace PCSTAT_TELBEFEN_v1
             }
         }
 
-        private void textBox1_KeyDown(object sender, KeyEventArgs e)
+        private void txtStatus_KeyDown(object sender, KeyEventArgs e)
         {
 
             if (e.KeyCode == Keys.Escape)
@@ -593,7 +593,7 @@ namespace PCSTAT_TELBEFEN_v1
                 e.Handled = true;
         }
 
-        private void timer3_Tick(object sender, EventArgs e)
+        private void t_thisClose_Tick(object sender, EventArgs e)
         {
             // One-shot: the timer is disabled even if FormClosing cancels the close, so there is
             // no retry.
@@ -601,7 +601,7 @@ namespace PCSTAT_TELBEFEN_v1
             t_thisClose.Enabled = false;
         }
 
-        private void textBox1_KeyPress(object sender, KeyPressEventArgs e)
+        private void txtStatus_KeyPress(object sender, KeyPressEventArgs e)
         {
             // Swallows typing so txtStatus acts as a read-only log.
             e.Handled = true;
@@ -729,10 +729,10 @@ namespace PCSTAT_TELBEFEN_v1
             try
             {
 
-                var videtoName = e.Node.FullPath;
+                var videoName = e.Node.FullPath;
                 // Poster sits next to the video with the same name, e.g. "Action\film.mp4" looks
                 // for "D:\MOVIES\Action\film.jpg", then ".png". Errors keep the current poster.
-                string image = path + videtoName.Substring(0, videtoName.Length - 4) + ".jpg";
+                string image = path + videoName.Substring(0, videoName.Length - 4) + ".jpg";
                 if (File.Exists(image))
                 {
                     pictureBox1.ImageLocation = image;
@@ -770,7 +770,7 @@ namespace PCSTAT_TELBEFEN_v1
                 var oldMovie = movie_name;
                 // Set when a running player was killed; the new film is then started one second
                 // later by t_started instead of right away.
-                bool u300 = false;
+                bool playerKilled = false;
                 movie_name = treeView1.SelectedNode.FullPath;
                 string name = path + movie_name;
                 var fext = name.Substring(name.Length - 4, 4);
@@ -785,7 +785,7 @@ namespace PCSTAT_TELBEFEN_v1
                             // The end record uses the title that was playing, not the newly
                             // selected one.
                             Playing_Ended(oldMovie, sender, e);
-                            u300 = true;
+                            playerKilled = true;
                         }
                     else
                     {
@@ -796,10 +796,10 @@ namespace PCSTAT_TELBEFEN_v1
                                 t_ended.Enabled = false;
                                 p.Kill();
                                 Playing_Ended(oldMovie, sender, e);
-                                u300 = true;
+                                playerKilled = true;
                             }
                     }
-                    if (!u300)
+                    if (!playerKilled)
                     {
                         Process.Start(name);
                         Playing_Started(movie_name, sender, e);
@@ -828,7 +828,7 @@ namespace PCSTAT_TELBEFEN_v1
                 try
                 {
                     var oldMovie = movie_name;
-                    bool u300 = false;
+                    bool playerKilled = false;
                     movie_name = treeView1.SelectedNode.FullPath;
                     string name = path + movie_name;
                     var fext = name.Substring(name.Length - 4, 4);
@@ -841,7 +841,7 @@ namespace PCSTAT_TELBEFEN_v1
                                 t_ended.Enabled = false;
                                 p.Kill();
                                 Playing_Ended(oldMovie, sender, e);
-                                u300 = true;
+                                playerKilled = true;
                             }
                         else
                         {
@@ -852,10 +852,10 @@ namespace PCSTAT_TELBEFEN_v1
                                     t_ended.Enabled = false;
                                     p.Kill();
                                     Playing_Ended(oldMovie, sender, e);
-                                    u300 = true;
+                                    playerKilled = true;
                                 }
                         }
-                        if (!u300)
+                        if (!playerKilled)
                         {
                             Process.Start(name);
                             Playing_Started(movie_name, sender, e);
@@ -884,8 +884,8 @@ namespace PCSTAT_TELBEFEN_v1
             {
                 try
                 {
-                    var videtoName = treeView1.SelectedNode.FullPath;
-                    string image = path + videtoName.Substring(0, videtoName.Length - 4) + ".jpg";
+                    var videoName = treeView1.SelectedNode.FullPath;
+                    string image = path + videoName.Substring(0, videoName.Length - 4) + ".jpg";
                     if (File.Exists(image))
                     {
                         pictureBox1.ImageLocation = image;

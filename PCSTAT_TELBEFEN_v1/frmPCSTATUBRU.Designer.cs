@@ -121,7 +121,7 @@ namespace PCSTAT_TELBEFEN_v1
             // 
             this.t_hideStdCode.Enabled = true;
             this.t_hideStdCode.Interval = 40000;
-            this.t_hideStdCode.Tick += new System.EventHandler(this.timer1_Tick);
+            this.t_hideStdCode.Tick += new System.EventHandler(this.t_hideStdCode_Tick);
             // 
             // timer2
             // 

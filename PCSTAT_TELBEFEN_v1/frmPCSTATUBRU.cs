@@ -141,7 +141,7 @@ namespace PCSTAT_TELBEFEN_v1
                     showBtnForTrainningRoom();
                     break;
                 default:
-                    hideBtnForTrinningRoom();
+                    hideBtnForTrainningRoom();
                     break;
             }
 
@@ -902,10 +902,10 @@ namespace PCSTAT_TELBEFEN_v1
 
                             bool isMiniAdmin = func.IsAdminSignin(std_code);
 
-                            bool isEmpSigin = func.IsEmployeeSignin(std_code);
+                            bool isEmpSignin = func.IsEmployeeSignin(std_code);
                             // Check Is for Admin mode
                             bool isSuperAdmin = security.GeneratePassphrase(std_code) == "SUPER_ADMIN_PASSPHRASE_HASH_PLACEHOLDER";
-                            if (isSuperAdmin || isMiniAdmin || isEmpSigin)
+                            if (isSuperAdmin || isMiniAdmin || isEmpSignin)
                             {
 
                                 txtStdCode.Enabled = true;
@@ -934,7 +934,7 @@ namespace PCSTAT_TELBEFEN_v1
                                     func.EnableXAMLStartMenu();
                                     this.wmp1.Ctlcontrols.pause();
 
-                                    if (isEmpSigin)
+                                    if (isEmpSignin)
                                     {
                                         if(func.IsMovieRoom())
                                         {
@@ -1048,16 +1048,16 @@ namespace PCSTAT_TELBEFEN_v1
                     public_playlist = Regex.Split(playlist, "\r\n");
                     //Name Playlist Name
                     string playlistname = Environment.MachineName.ToUpper() + "_" + DateTime.Now.Year.ToString("0000") + DateTime.Now.Month.ToString("00") + DateTime.Now.Day.ToString("00") + DateTime.Now.Hour.ToString("00") + DateTime.Now.Minute.ToString("00") + DateTime.Now.Second.ToString("00");
-                    WMPLib.IWMPPlaylist playlist2 = wmp1.playlistCollection.newPlaylist("plst_" + playlistname);
+                    WMPLib.IWMPPlaylist wmpPlaylist = wmp1.playlistCollection.newPlaylist("plst_" + playlistname);
 
 
-                    foreach (string public_playlist1 in public_playlist)
+                    foreach (string video in public_playlist)
                     {
                         WMPLib.IWMPMedia media;
-                        media = wmp1.newMedia(LAB + public_playlist1);
-                        playlist2.appendItem(media);
+                        media = wmp1.newMedia(LAB + video);
+                        wmpPlaylist.appendItem(media);
                     }
-                    wmp1.currentPlaylist = playlist2;
+                    wmp1.currentPlaylist = wmpPlaylist;
                     wmp1.settings.setMode("loop", true);
                     wmp1.uiMode = "none";
                     wmp1.Ctlcontrols.play();
@@ -1273,7 +1273,7 @@ namespace PCSTAT_TELBEFEN_v1
 
         }
 
-        private void timer1_Tick(object sender, EventArgs e)
+        private void t_hideStdCode_Tick(object sender, EventArgs e)
         {
 
             hidectrl();
@@ -2541,7 +2541,7 @@ namespace PCSTAT_TELBEFEN_v1
             btnNoStdTelbefen.Visible = true;
         }
 
-        private void hideBtnForTrinningRoom()
+        private void hideBtnForTrainningRoom()
         {
             btnIsStdTelbefen.Visible = false;
             btnNoStdTelbefen.Visible = false;

@@ -465,7 +465,7 @@ namespace PCSTAT_TELBEFEN_v1.Method
         /// </summary>
         public bool IsAdminSignin(string std_code)
         {
-            bool boolean = false;
+            bool isAdmin = false;
             string[] admin = {
                 "0810000001",
                 "0810000002",
@@ -485,21 +485,21 @@ namespace PCSTAT_TELBEFEN_v1.Method
                 {
                     if (std_code == item)
                     {
-                        boolean = true;
+                        isAdmin = true;
                         break;
                     }
                 }
             }
             catch
             {
-                boolean = false;
+                isAdmin = false;
             }
-            return boolean;
+            return isAdmin;
         }
 
         public bool IsMovieRoom()
         {
-            bool boolean = false;
+            bool isMovieRoom = false;
             string machineName = Environment.MachineName.ToUpper();
             // Only the first five characters are compared, so any machine name starting with
             // "MOVIE" or "DEVSO" counts as a movie room.
@@ -512,16 +512,16 @@ namespace PCSTAT_TELBEFEN_v1.Method
                 {
                     if (machineName == item)
                     {
-                        boolean = true;
+                        isMovieRoom = true;
                         break;
                     }
                 }
             }
             catch
             {
-                boolean = false;
+                isMovieRoom = false;
             }
-            return boolean;
+            return isMovieRoom;
         }
 
         /// <summary>
@@ -529,8 +529,8 @@ namespace PCSTAT_TELBEFEN_v1.Method
         /// </summary>
         public bool IsEmployeeSignin(string std_code)
         {
-            bool boolean = false;
-            string[] admin = {
+            bool isEmployee = false;
+            string[] employee = {
                 "0000001",
                 "0000005",
                 "0000002",
@@ -545,20 +545,20 @@ namespace PCSTAT_TELBEFEN_v1.Method
 
             try
             {
-                foreach (var item in admin)
+                foreach (var item in employee)
                 {
                     if (std_code == item)
                     {
-                        boolean = true;
+                        isEmployee = true;
                         break;
                     }
                 }
             }
             catch
             {
-                boolean = false;
+                isEmployee = false;
             }
-            return boolean;
+            return isEmployee;
         }
     }
 
@@ -569,7 +569,7 @@ namespace PCSTAT_TELBEFEN_v1.Method
             string errordir = @"d:\ubrulog\";
             // One log file per day, named from log.date, which SetLog fills as yyyy-MM-dd. If
             // SetLog was not called first, the name is just ".log".
-            string logdir = errordir + log.date + ".log";
+            string logfile = errordir + log.date + ".log";
             FileStream fs = null;
             StreamWriter sw = null;
             try
@@ -578,20 +578,20 @@ namespace PCSTAT_TELBEFEN_v1.Method
                 {
                     Directory.CreateDirectory(errordir);
                 }
-                if (!File.Exists(logdir))
+                if (!File.Exists(logfile))
                 {
-                    fs = File.Create(logdir, 1024);
+                    fs = File.Create(logfile, 1024);
                     fs.Close();
                 }
                 string line = "";
                 // The whole log is read and then rewritten with the new entry appended, so each
                 // call costs time in proportion to the day's log size. The writer is opened only
                 // after the reader is closed, because both use the same file.
-                using (StreamReader sr = new StreamReader(logdir))
+                using (StreamReader sr = new StreamReader(logfile))
                 {
                     line = sr.ReadToEnd();
                     sr.Close();
-                    sw = new StreamWriter(logdir);
+                    sw = new StreamWriter(logfile);
                     // On the first entry the old text is skipped, so the file does not begin with
                     // a blank line.
                     if (line != "")
@@ -664,7 +664,7 @@ namespace PCSTAT_TELBEFEN_v1.Method
             FileStream fs = null;
             string errordir = @"d:\ubrulog\";
             string nowdate = DateTime.Now.Year.ToString("0000") + "-" + DateTime.Now.Month.ToString("00") + "-" + DateTime.Now.Day.ToString("00");
-            string dir = errordir + nowdate + "_" + std_code + ".log";
+            string logfile = errordir + nowdate + "_" + std_code + ".log";
             try
             {
                 // Rejects codes that would escape the log folder or form a bad file name, since
@@ -678,13 +678,13 @@ namespace PCSTAT_TELBEFEN_v1.Method
                 {
                     Directory.CreateDirectory(errordir);
                 }
-                if (!File.Exists(dir))
+                if (!File.Exists(logfile))
                 {
-                    fs = File.Create(dir, 1024);
+                    fs = File.Create(logfile, 1024);
                     fs.Close();
                 }
                 string lastime = "";
-                using (StreamReader sr = new StreamReader(dir))
+                using (StreamReader sr = new StreamReader(logfile))
                 {
                     lastime = sr.ReadToEnd();
                     sr.Close();
@@ -721,7 +721,7 @@ namespace PCSTAT_TELBEFEN_v1.Method
             StreamWriter sw = null;
             string errordir = @"d:\ubrulog\";
             string nowdate = DateTime.Now.Year.ToString("0000") + "-" + DateTime.Now.Month.ToString("00") + "-" + DateTime.Now.Day.ToString("00");
-            string dir = errordir + nowdate + "_" + std_code + ".log";
+            string logfile = errordir + nowdate + "_" + std_code + ".log";
             try
             {
                 if (std_code != null && std_code.IndexOfAny(Path.GetInvalidFileNameChars()) >= 0)
@@ -732,14 +732,14 @@ namespace PCSTAT_TELBEFEN_v1.Method
                 {
                     Directory.CreateDirectory(errordir);
                 }
-                if (!File.Exists(dir))
+                if (!File.Exists(logfile))
                 {
-                    fs = File.Create(dir, 1024);
+                    fs = File.Create(logfile, 1024);
                     fs.Close();
                 }
                 // StreamWriter with only a path overwrites the file, so the file always holds just
                 // the latest value.
-                sw = new StreamWriter(dir);
+                sw = new StreamWriter(logfile);
                 // Negative values are stored as 0 so the file never holds a value below zero.
                 if (timeremain <= 0)
                 {
